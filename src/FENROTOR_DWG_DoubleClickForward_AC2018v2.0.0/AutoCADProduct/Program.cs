@@ -13,7 +13,11 @@ namespace Launcher
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             LoadSharedAssemblies.LoadSharedDlls.Patch(AppDomain.CurrentDomain, System.Reflection.Assembly.GetExecutingAssembly());
-            Program2.Main(args);
+            Run(args);
         }
+
+        // Program2 is compiled only in this method, after Patch has hooked the shared libraries that its fields use
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        static void Run(string[] args) => Program2.Main(args);
     }
 }

@@ -168,7 +168,7 @@ namespace ZalviVex
                 o = regKey.GetValue("ApplicationVersion");
                 if (o != null)
                 {
-                    myProductName = "BricsCad " + o.ToString();
+                    myProductName = "BricsCAD " + o.ToString();
                     myProductVersion = GetVersion(myProductName);
                     myProductVersion2 = GetAutoCADVersionEquivalentWithBricsCAD(this.ProductVersion);
                     myVertical = AcadVertical.BricsCAD;
@@ -221,6 +221,7 @@ namespace ZalviVex
                 }
 
                 GetAutoCADProfiles();
+                if (this.profiles == null) this.profiles = new string[0];
                 return;
             }
         }
@@ -522,7 +523,7 @@ namespace ZalviVex
             // https://knowledge.autodesk.com/support/autocad/troubleshooting/caas/sfdcarticles/sfdcarticles/The-AutoCAD-command-line-switches.html
             if (languageSwitch != "" && Vertical != AcadVertical.BricsCAD)
             {
-                args = args + "/language \"" + languageSwitch + "\" ";
+                args = args + " /language \"" + languageSwitch + "\" ";
             }
             args = args.TrimStart();
             return args;   
