@@ -30,7 +30,7 @@ namespace DwgLauncher.Tests
         public static readonly string Root = Path.Combine(Path.GetTempPath(), "dwglauncher-tests-" + Guid.NewGuid().ToString("N"));
         public static readonly string Repo = FindRepo();
         public static readonly string Cad = Path.Combine(Root, "cad");
-        public static readonly string Record = Path.Combine(Cad, "launched.txt");
+        public static readonly string LaunchRecord = Path.Combine(Cad, "launched.txt");
 
         static Stage()
         {
@@ -66,7 +66,7 @@ namespace DwgLauncher.Tests
             ZalviVex.Properties.Settings.Default.Reset();
             AutoCADProduct.mProducts = null;
             CultureInfo.CurrentCulture = new CultureInfo("en-US");
-            File.Delete(Record);
+            File.Delete(LaunchRecord);
         }
 
         public static void RegisterStandIns(string location, string registry, string home)
@@ -109,10 +109,10 @@ namespace DwgLauncher.Tests
         /// <summary>What the last stand-in CAD started received: its name, then each argument.</summary>
         public static string[] Launched()
         {
-            for (int i = 0; i < 100 && !File.Exists(Record); i++)
+            for (int i = 0; i < 100 && !File.Exists(LaunchRecord); i++)
                 Thread.Sleep(100);
             Thread.Sleep(200);
-            return File.ReadAllLines(Record);
+            return File.ReadAllLines(LaunchRecord);
         }
 
         public static void Pump()
