@@ -19,31 +19,31 @@ using Xunit;
 namespace DwgLauncher.Tests
 {
     /// <summary>
-    /// What the tests run on: a registry of this test run (MONO_REGISTRY_PATH; HKCU and the settings are under the
-    /// test host's own HOME, which the project sets) holding the CAD stand-ins of stubs/cad, registered by
+    /// What the tests run on, made anew beside the test host's own HOME (which the project sets): a registry of this
+    /// test run (MONO_REGISTRY_PATH; HKCU and the settings are under that HOME) holding the CAD stand-ins of stubs/cad, registered by
     /// stubs/cad/register.sh from a copy of that folder, an older AutoCAD (2013) there too, and an AutoCAD Map 3D 2020
     /// whose exe is missing.
     /// The shared libraries are hooked and the licence made as Program.Main and Program2.Main do.
     /// </summary>
     static class Stage
     {
-        public static readonly string Root = Path.Combine(Path.GetTempPath(), "dwglauncher-tests-" + Guid.NewGuid().ToString("N"));
+        static readonly string Home = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
+        public static readonly string Root = Path.Combine(Path.GetDirectoryName(Home), "run");
         public static readonly string Repo = FindRepo();
         public static readonly string Cad = Path.Combine(Root, "cad");
         public static readonly string LaunchRecord = Path.Combine(Cad, "launched.txt");
 
         static Stage()
         {
-            string home = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
-            foreach (string earlier in new[] { ".mono/registry", ".local/share" })
-                if (Directory.Exists(Path.Combine(home, earlier)))
-                    Directory.Delete(Path.Combine(home, earlier), true);
+            foreach (string earlier in new[] { Root, Path.Combine(Home, ".mono/registry"), Path.Combine(Home, ".local/share") })
+                if (Directory.Exists(earlier))
+                    Directory.Delete(earlier, true);
 
             string registry = Path.Combine(Root, "registry");
             Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", registry);
             Directory.CreateDirectory(Root);
             Run("cp", "-a " + Quote(Path.Combine(Repo, "stubs", "cad")) + " " + Quote(Cad));
-            RegisterStandIns(Cad, registry, home);
+            RegisterStandIns(Cad, registry, Home);
             AddProduct(@"R19.0\ACAD-B001:409", "AutoCAD 2013 - English", Cad);
             AddProduct(@"R23.1\ACAD-3002:409", "AutoCAD Map 3D 2020 - English", Path.Combine(Root, "not-installed"));
 
