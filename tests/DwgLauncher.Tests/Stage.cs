@@ -43,7 +43,8 @@ namespace DwgLauncher.Tests
             Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", registry);
             Directory.CreateDirectory(Root);
             Run("cp", "-a " + Quote(Path.Combine(Repo, "stubs", "cad")) + " " + Quote(Cad));
-            RegisterStandIns(Cad, registry, Home);
+            Run("/bin/sh", Quote(Path.Combine(Repo, "stubs", "cad", "register.sh")) + " " + Quote(Cad),
+                new Dictionary<string, string> { { "MONO_REGISTRY_PATH", registry }, { "HOME", Home } });
             AddProduct(@"R19.0\ACAD-B001:409", "AutoCAD 2013 - English", Cad);
             AddProduct(@"R23.1\ACAD-3002:409", "AutoCAD Map 3D 2020 - English", Path.Combine(Root, "not-installed"));
 
@@ -67,12 +68,6 @@ namespace DwgLauncher.Tests
             AutoCADProduct.mProducts = null;
             CultureInfo.CurrentCulture = new CultureInfo("en-US");
             File.Delete(LaunchRecord);
-        }
-
-        public static void RegisterStandIns(string location, string registry, string home)
-        {
-            Run("/bin/sh", Quote(Path.Combine(Repo, "stubs", "cad", "register.sh")) + " " + Quote(location),
-                new Dictionary<string, string> { { "MONO_REGISTRY_PATH", registry }, { "HOME", home } });
         }
 
         public static int Run(string file, string arguments, IDictionary<string, string> environment = null)
