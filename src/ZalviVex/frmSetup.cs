@@ -120,6 +120,7 @@ namespace ZalviVex
                 li.SubItems.Add(StringTable.GetString0());  // enable or not
                 li.SubItems.Add(product.rKey_Name);
                 lstvwProducts.Items.Add(li);
+                foreach (ListViewItem other in lstvwProducts.Items) other.Selected = false;
                 li.Selected = true;
                 li.Tag = product;
                 if (product.Active)

@@ -127,8 +127,7 @@ namespace DwgLauncher.Tests
         public static ListViewItem Select(frmSetup form, string productName)
         {
             var list = Find<ListView>(form, "lvProducts");
-            foreach (ListViewItem item in list.Items)
-                item.Selected = item.Text.StartsWith(productName);
+            list.Items.Cast<ListViewItem>().Single(item => item.Text.StartsWith(productName)).Selected = true;
             return list.SelectedItems.Cast<ListViewItem>().Single();
         }
 
