@@ -198,11 +198,16 @@ namespace Launcher
 
             // Set verb for the new command
             string loc = Assembly.GetExecutingAssembly().Location;
-            regkey(StringTable.GetString142(), StringTable.GetString49() + loc + StringTable.GetString143(), out regkey1_value3, StringTable.GetString0());
+            string command = StringTable.GetString49() + loc + StringTable.GetString143();
+            regkey(StringTable.GetString142(), command, out regkey1_value3, StringTable.GetString0());
 
-            ZalviVex.Properties.Settings.Default.regoldvalue1 = value1;
-            ZalviVex.Properties.Settings.Default.regoldvalue2 = value2;
-            ZalviVex.Properties.Settings.Default.regoldvalue3 = regkey1_value3;
+            // A value that is already this program's own (registered before) is no old value: keep the stored one
+            if (value1 != StringTable.GetString141())
+                ZalviVex.Properties.Settings.Default.regoldvalue1 = value1;
+            if (value2 != exe_name)
+                ZalviVex.Properties.Settings.Default.regoldvalue2 = value2;
+            if (regkey1_value3 != command)
+                ZalviVex.Properties.Settings.Default.regoldvalue3 = regkey1_value3;
             ZalviVex.Properties.Settings.Default.Save();
         }
 
@@ -247,6 +252,7 @@ namespace Launcher
             }
             catch (Exception)
             {
+                throw;
             }
             if(value2 is null)
                 return;

@@ -272,6 +272,7 @@ namespace ZalviVex
                 frmEdit fe = new frmEdit(product);
 
                 DialogResult rt = fe.ShowDialog(this);
+                fe.Dispose();
 
                 if (rt == DialogResult.OK)
                 {

@@ -63,6 +63,12 @@ namespace DwgLauncher.Tests
             Assert.Equal("\"" + exe + "\" \"%1\"", ClassesRoot(@"Drawing\Shell\Open\Command"));
             Assert.Equal("AutoCAD.Drawing.24", Setting("regoldvalue1"));
             Assert.Equal("", Setting("regoldvalue2"));
+
+            // installed again: the launcher's own values are not kept as old ones
+            Launch("install");
+            Assert.Equal("AutoCAD.Drawing.24", Setting("regoldvalue1"));
+            Assert.Equal("", Setting("regoldvalue2"));
+            Assert.Equal("", Setting("regoldvalue3"));
         }
 
         [Fact]

@@ -55,6 +55,11 @@ namespace DwgLauncher.Tests
             bricscad.Classify(Drawing("AC1032", " BrixData "));
             Assert.Equal(new[] { "BricsCAD 22.2.05" }, Names(bricscad.matchingProducts));
             Assert.Empty(bricscad.olderSameVerticalProducts);
+
+            // the caption that open_dwg accepts a running product by, under a decimal-comma culture too
+            System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            Assert.Equal(new[] { "BricsCAD" }, bricscad.matchingProducts.Select(p => p.VerticalCaption()));
+            Assert.Equal(new[] { "AutoCAD" }, autocad.matchingProducts.Select(p => p.VerticalCaption()));
         }
     }
 }

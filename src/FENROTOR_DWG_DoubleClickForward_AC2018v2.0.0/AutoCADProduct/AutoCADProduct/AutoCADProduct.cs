@@ -279,6 +279,8 @@ namespace ZalviVex
                                     }
                                 }
                                 rk2.Close();
+                                rk1.Close();
+                                rk.Close();
                                 return;
                             }
                         }
@@ -323,6 +325,9 @@ namespace ZalviVex
                                     catch (Exception)
                                     {
                                     }
+                                    rk2.Close();
+                                    rk1.Close();
+                                    rk.Close();
                                     return;
                                 }
                             }
@@ -407,7 +412,7 @@ namespace ZalviVex
                             System.Reflection.BindingFlags.GetProperty, null, o, null);
                         if(!exepath.StartsWith(FileName))
                         {
-                            exepath = FileName + Path.GetFileName(acadexepath);
+                            exepath = Path.Combine(exepath, Path.GetFileName(acadexepath));
                         }
                         string caption = (string)o.GetType().InvokeMember("Caption",
                             System.Reflection.BindingFlags.GetProperty, null, o, null);
@@ -563,7 +568,7 @@ namespace ZalviVex
 
         public string VerticalCaption()
         {
-            int loc = ProductName.IndexOf(ProductVersion.ToString());
+            int loc = ProductName.IndexOf(ProductVersion.ToString(CultureInfo.InvariantCulture));
             return ProductName.Substring(0, loc).Trim();
         }
         public static float GetVersion(string ProductName)
@@ -655,11 +660,11 @@ namespace ZalviVex
                 {
                     if(x.Vertical == y.Vertical)
                     {
-                        if(x.Active == true)
+                        if(x.Active == true && y.Active == false)
                         {
                             return 1;
                         }
-                        else if(y.Active == true)
+                        else if(y.Active == true && x.Active == false)
                         {
                             return -1;
                         }
@@ -710,8 +715,8 @@ namespace ZalviVex
                 try
                 {
                     string srkey = s2[0];
-                    string loading = s2[1];
-                    string profile = s2[2];
+                    string loading = s2[1].Replace("%2C", ",");
+                    string profile = s2[2].Replace("%2C", ",");
                     bool activeFlag = bool.Parse(s2[3]);
                     foreach (AutoCADProduct p in mProducts)
                     {
@@ -738,7 +743,7 @@ namespace ZalviVex
             }
             foreach (AutoCADProduct p in mProducts)
             {
-                string s = p.RegistryKeyPath + "," + p.loading + "," + p.profile + "," + p.Active.ToString();
+                string s = p.RegistryKeyPath + "," + p.loading.Replace(",", "%2C") + "," + p.profile.Replace(",", "%2C") + "," + p.Active.ToString();
                 data = data + s + Environment.NewLine;
             }
             Properties.Settings.Default.SaveData = data;
