@@ -8,7 +8,7 @@ using System.Reflection;
 using Microsoft.Win32;
 using Microsoft.VisualBasic.ApplicationServices;
 using AlviRio;
-using App.Resources2;
+using App.Resources;
 
 namespace Launcher
 {

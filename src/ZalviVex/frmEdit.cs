@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using App.Resources2;
+using App.Resources;
 
 namespace ZalviVex
 {

@@ -73,7 +73,7 @@ namespace ZalviVex
             this.lstvwProducts.LargeImageList = this.imagelist1;
             this.lstvwProducts.Location = new System.Drawing.Point(12, 32);
             this.lstvwProducts.MultiSelect = false;
-            this.lstvwProducts.Name = global::App.Resources2.StringTable.GetString101();
+            this.lstvwProducts.Name = global::App.Resources.StringTable.GetString101();
             this.lstvwProducts.Size = new System.Drawing.Size(904, 372);
             this.lstvwProducts.SmallImageList = this.imagelist1;
             this.lstvwProducts.TabIndex = 0;
@@ -84,54 +84,54 @@ namespace ZalviVex
             // 
             // cProductName
             // 
-            this.cProductName.Text = global::App.Resources2.StringTable.GetString102();
+            this.cProductName.Text = global::App.Resources.StringTable.GetString102();
             this.cProductName.Width = 200;
             // 
             // cFilePath
             // 
-            this.cFilePath.Text = global::App.Resources2.StringTable.GetString38();
+            this.cFilePath.Text = global::App.Resources.StringTable.GetString38();
             this.cFilePath.Width = 300;
             // 
             // cVersion
             // 
-            this.cVersion.Text = global::App.Resources2.StringTable.GetString103();
+            this.cVersion.Text = global::App.Resources.StringTable.GetString103();
             this.cVersion.Width = 80;
             // 
             // cAttribute
             // 
-            this.cAttribute.Text = global::App.Resources2.StringTable.GetString104();
+            this.cAttribute.Text = global::App.Resources.StringTable.GetString104();
             this.cAttribute.Width = 150;
             // 
             // cRegistry
             // 
-            this.cRegistry.Text = global::App.Resources2.StringTable.GetString105();
+            this.cRegistry.Text = global::App.Resources.StringTable.GetString105();
             this.cRegistry.Width = 100;
             // 
             // cProfile
             // 
-            this.cProfile.Text = global::App.Resources2.StringTable.GetString106();
+            this.cProfile.Text = global::App.Resources.StringTable.GetString106();
             this.cProfile.Width = 120;
             // 
             // cLoadFile
             // 
-            this.cLoadFile.Text = global::App.Resources2.StringTable.GetString107();
+            this.cLoadFile.Text = global::App.Resources.StringTable.GetString107();
             this.cLoadFile.Width = 120;
             // 
             // imagelist1
             // 
-            this.imagelist1.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject(global::App.Resources2.StringTable.GetString108())));
+            this.imagelist1.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject(global::App.Resources.StringTable.GetString108())));
             this.imagelist1.TransparentColor = System.Drawing.Color.Transparent;
-            this.imagelist1.Images.SetKeyName(0, global::App.Resources2.StringTable.GetString89());
+            this.imagelist1.Images.SetKeyName(0, global::App.Resources.StringTable.GetString89());
             // 
             // btnClose
             // 
             this.btnClose.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.btnClose.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.btnClose.Location = new System.Drawing.Point(817, 522);
-            this.btnClose.Name = global::App.Resources2.StringTable.GetString109();
+            this.btnClose.Name = global::App.Resources.StringTable.GetString109();
             this.btnClose.Size = new System.Drawing.Size(98, 33);
             this.btnClose.TabIndex = 1;
-            this.btnClose.Text = global::App.Resources2.StringTable.GetString110();
+            this.btnClose.Text = global::App.Resources.StringTable.GetString110();
             this.btnClose.UseVisualStyleBackColor = true;
             this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
             // 
@@ -139,10 +139,10 @@ namespace ZalviVex
             // 
             this.btnMainProduct.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.btnMainProduct.Location = new System.Drawing.Point(659, 483);
-            this.btnMainProduct.Name = global::App.Resources2.StringTable.GetString111();
+            this.btnMainProduct.Name = global::App.Resources.StringTable.GetString111();
             this.btnMainProduct.Size = new System.Drawing.Size(256, 33);
             this.btnMainProduct.TabIndex = 1;
-            this.btnMainProduct.Text = global::App.Resources2.StringTable.GetString112();
+            this.btnMainProduct.Text = global::App.Resources.StringTable.GetString112();
             this.btnMainProduct.UseVisualStyleBackColor = true;
             this.btnMainProduct.Click += new System.EventHandler(this.btnItem_Click);
             // 
@@ -150,10 +150,10 @@ namespace ZalviVex
             // 
             this.btnBrowse.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.btnBrowse.Location = new System.Drawing.Point(12, 410);
-            this.btnBrowse.Name = global::App.Resources2.StringTable.GetString113();
+            this.btnBrowse.Name = global::App.Resources.StringTable.GetString113();
             this.btnBrowse.Size = new System.Drawing.Size(110, 29);
             this.btnBrowse.TabIndex = 1;
-            this.btnBrowse.Text = global::App.Resources2.StringTable.GetString114();
+            this.btnBrowse.Text = global::App.Resources.StringTable.GetString114();
             this.btnBrowse.UseVisualStyleBackColor = true;
             this.btnBrowse.Click += new System.EventHandler(this.btnBrowse_Click);
             // 
@@ -162,7 +162,7 @@ namespace ZalviVex
             this.dwgFileName.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
             this.dwgFileName.Location = new System.Drawing.Point(128, 415);
-            this.dwgFileName.Name = global::App.Resources2.StringTable.GetString115();
+            this.dwgFileName.Name = global::App.Resources.StringTable.GetString115();
             this.dwgFileName.Size = new System.Drawing.Size(787, 20);
             this.dwgFileName.TabIndex = 4;
             // 
@@ -172,21 +172,21 @@ namespace ZalviVex
             this.groupBox1.Controls.Add(this.radioButton2);
             this.groupBox1.Controls.Add(this.radioButton1);
             this.groupBox1.Location = new System.Drawing.Point(12, 483);
-            this.groupBox1.Name = global::App.Resources2.StringTable.GetString116();
+            this.groupBox1.Name = global::App.Resources.StringTable.GetString116();
             this.groupBox1.Size = new System.Drawing.Size(443, 72);
             this.groupBox1.TabIndex = 5;
             this.groupBox1.TabStop = false;
-            this.groupBox1.Text = global::App.Resources2.StringTable.GetString117();
+            this.groupBox1.Text = global::App.Resources.StringTable.GetString117();
             // 
             // radioButton2
             // 
             this.radioButton2.AutoSize = true;
             this.radioButton2.Location = new System.Drawing.Point(25, 49);
-            this.radioButton2.Name = global::App.Resources2.StringTable.GetString118();
+            this.radioButton2.Name = global::App.Resources.StringTable.GetString118();
             this.radioButton2.Size = new System.Drawing.Size(324, 17);
             this.radioButton2.TabIndex = 0;
             this.radioButton2.TabStop = true;
-            this.radioButton2.Text = global::App.Resources2.StringTable.GetString119();
+            this.radioButton2.Text = global::App.Resources.StringTable.GetString119();
             this.radioButton2.UseVisualStyleBackColor = true;
             this.radioButton2.CheckedChanged += new System.EventHandler(this.radioButton2_CheckedChanged);
             // 
@@ -194,11 +194,11 @@ namespace ZalviVex
             // 
             this.radioButton1.AutoSize = true;
             this.radioButton1.Location = new System.Drawing.Point(25, 26);
-            this.radioButton1.Name = global::App.Resources2.StringTable.GetString120();
+            this.radioButton1.Name = global::App.Resources.StringTable.GetString120();
             this.radioButton1.Size = new System.Drawing.Size(353, 17);
             this.radioButton1.TabIndex = 0;
             this.radioButton1.TabStop = true;
-            this.radioButton1.Text = global::App.Resources2.StringTable.GetString121();
+            this.radioButton1.Text = global::App.Resources.StringTable.GetString121();
             this.radioButton1.UseVisualStyleBackColor = true;
             this.radioButton1.CheckedChanged += new System.EventHandler(this.radioButton2_CheckedChanged);
             // 
@@ -207,28 +207,28 @@ namespace ZalviVex
             this.labelEnvVersion.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.labelEnvVersion.AutoSize = true;
             this.labelEnvVersion.Location = new System.Drawing.Point(127, 444);
-            this.labelEnvVersion.Name = global::App.Resources2.StringTable.GetString122();
+            this.labelEnvVersion.Name = global::App.Resources.StringTable.GetString122();
             this.labelEnvVersion.Size = new System.Drawing.Size(16, 13);
             this.labelEnvVersion.TabIndex = 6;
-            this.labelEnvVersion.Text = global::App.Resources2.StringTable.GetString123();
+            this.labelEnvVersion.Text = global::App.Resources.StringTable.GetString123();
             // 
             // label1
             // 
             this.label1.AutoSize = true;
             this.label1.Location = new System.Drawing.Point(12, 14);
-            this.label1.Name = global::App.Resources2.StringTable.GetString77();
+            this.label1.Name = global::App.Resources.StringTable.GetString77();
             this.label1.Size = new System.Drawing.Size(82, 13);
             this.label1.TabIndex = 6;
-            this.label1.Text = global::App.Resources2.StringTable.GetString124();
+            this.label1.Text = global::App.Resources.StringTable.GetString124();
             // 
             // btnAccCore
             // 
             this.btnAccCore.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.btnAccCore.Location = new System.Drawing.Point(659, 444);
-            this.btnAccCore.Name = global::App.Resources2.StringTable.GetString125();
+            this.btnAccCore.Name = global::App.Resources.StringTable.GetString125();
             this.btnAccCore.Size = new System.Drawing.Size(256, 33);
             this.btnAccCore.TabIndex = 1;
-            this.btnAccCore.Text = global::App.Resources2.StringTable.GetString126();
+            this.btnAccCore.Text = global::App.Resources.StringTable.GetString126();
             this.btnAccCore.UseVisualStyleBackColor = true;
             this.btnAccCore.Click += new System.EventHandler(this.btnItem_Click);
             // 
@@ -236,10 +236,10 @@ namespace ZalviVex
             // 
             this.btnEditInfo.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.btnEditInfo.Location = new System.Drawing.Point(397, 444);
-            this.btnEditInfo.Name = global::App.Resources2.StringTable.GetString127();
+            this.btnEditInfo.Name = global::App.Resources.StringTable.GetString127();
             this.btnEditInfo.Size = new System.Drawing.Size(256, 33);
             this.btnEditInfo.TabIndex = 1;
-            this.btnEditInfo.Text = global::App.Resources2.StringTable.GetString128();
+            this.btnEditInfo.Text = global::App.Resources.StringTable.GetString128();
             this.btnEditInfo.UseVisualStyleBackColor = true;
             this.btnEditInfo.Click += new System.EventHandler(this.btnEditInfo_Click);
             // 
@@ -247,10 +247,10 @@ namespace ZalviVex
             // 
             this.btnOpenDWGByApp.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.btnOpenDWGByApp.Location = new System.Drawing.Point(659, 522);
-            this.btnOpenDWGByApp.Name = global::App.Resources2.StringTable.GetString129();
+            this.btnOpenDWGByApp.Name = global::App.Resources.StringTable.GetString129();
             this.btnOpenDWGByApp.Size = new System.Drawing.Size(152, 33);
             this.btnOpenDWGByApp.TabIndex = 7;
-            this.btnOpenDWGByApp.Text = global::App.Resources2.StringTable.GetString130();
+            this.btnOpenDWGByApp.Text = global::App.Resources.StringTable.GetString130();
             this.btnOpenDWGByApp.UseVisualStyleBackColor = true;
             this.btnOpenDWGByApp.Click += new System.EventHandler(this.btnOpenDWGByApp_Click);
             // 
@@ -271,11 +271,11 @@ namespace ZalviVex
             this.Controls.Add(this.btnMainProduct);
             this.Controls.Add(this.btnClose);
             this.Controls.Add(this.lstvwProducts);
-            this.Icon = ((System.Drawing.Icon)(resources.GetObject(global::App.Resources2.StringTable.GetString131())));
+            this.Icon = ((System.Drawing.Icon)(resources.GetObject(global::App.Resources.StringTable.GetString131())));
             this.MinimumSize = new System.Drawing.Size(900, 600);
-            this.Name = global::App.Resources2.StringTable.GetString132();
+            this.Name = global::App.Resources.StringTable.GetString132();
             this.SizeGripStyle = System.Windows.Forms.SizeGripStyle.Show;
-            this.Text = global::App.Resources2.StringTable.GetString133();
+            this.Text = global::App.Resources.StringTable.GetString133();
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmSetup_FormClosing);
             this.Shown += new System.EventHandler(this.frmSetup_Shown);
             this.groupBox1.ResumeLayout(false);

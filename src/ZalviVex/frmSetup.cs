@@ -1,7 +1,7 @@
 using System;
 using System.Reflection;
 using System.Windows.Forms;
-using App.Resources2;
+using App.Resources;
 
 namespace ZalviVex
 {

@@ -1,7 +1,7 @@
 using System.Runtime.InteropServices;
 using System.Text;
 
-namespace App.Resources2
+namespace App.Resources
 {
 
 
