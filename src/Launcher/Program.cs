@@ -16,8 +16,8 @@ namespace Launcher
             Run(args);
         }
 
-        // Program2 is compiled only in this method, after Patch has hooked the shared libraries that its fields use
+        // LauncherMain is compiled only in this method, after Patch has hooked the shared libraries that its fields use
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        static void Run(string[] args) => Program2.Main(args);
+        static void Run(string[] args) => LauncherMain.Main(args);
     }
 }

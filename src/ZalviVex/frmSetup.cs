@@ -30,7 +30,7 @@ namespace ZalviVex
 
             // 外部程序调用可指定图纸文件
             this.dwgFileName.Text = dwgfilepath;
-            btnOpenDWGByApp.Visible = !global::Launcher.Program2.IsLicensed();
+            btnOpenDWGByApp.Visible = !global::Launcher.LauncherMain.IsLicensed();
         }
 
         void loadColumnsWidth()
@@ -344,7 +344,7 @@ namespace ZalviVex
 
         private void btnOpenDWGByApp_Click(object sender, EventArgs e)
         {
-            btnOpenDWGByApp.Visible = !global::Launcher.Program2.ActivateKey(this.Handle.ToInt64());
+            btnOpenDWGByApp.Visible = !global::Launcher.LauncherMain.ActivateKey(this.Handle.ToInt64());
         }
     }
 }

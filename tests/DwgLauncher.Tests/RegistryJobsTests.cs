@@ -22,7 +22,7 @@ namespace DwgLauncher.Tests
         {
             Directory.CreateDirectory(dir);
             exe = Path.Combine(dir, "DwgLauncher.exe");
-            File.Copy(typeof(Program2).Assembly.Location, exe);
+            File.Copy(typeof(LauncherMain).Assembly.Location, exe);
             environment = new Dictionary<string, string>
             {
                 { "MONO_REGISTRY_PATH", Path.Combine(dir, "registry") },

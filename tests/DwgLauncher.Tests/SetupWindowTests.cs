@@ -47,10 +47,10 @@ namespace DwgLauncher.Tests
         [Fact]
         public void WithoutArgument_OpensBehindTheRefusedLicence_WithItsImagesAndIcon_AndActivationIsRefused()
         {
-            WithWindow(() => Program2.Main(new string[0]), window => window is frmSetup, form =>
+            WithWindow(() => LauncherMain.Main(new string[0]), window => window is frmSetup, form =>
             {
                 int expires = 0;
-                Assert.NotEqual(Program2.LicenseSuccess, Program2.LicenseInstance.CheckLicenseOrTrial(true, ref expires, false));
+                Assert.NotEqual(LauncherMain.LicenseSuccess, LauncherMain.LicenseInstance.CheckLicenseOrTrial(true, ref expires, false));
                 Assert.Equal("DwgLauncher", form.Text);
                 Assert.NotNull(form.Icon);
                 Assert.Equal(new[] { "Active" }, Find<ListView>(form, "lvProducts").SmallImageList.Images.Keys.Cast<string>());
@@ -204,7 +204,7 @@ namespace DwgLauncher.Tests
         {
             string dwg = AutoCADDrawing("AC1027", "acad-4101:409");
 
-            WithWindow(() => Program2.Main(new[] { dwg }), window => window is frmSetup, form =>
+            WithWindow(() => LauncherMain.Main(new[] { dwg }), window => window is frmSetup, form =>
             {
                 Assert.Equal(dwg, Find<TextBox>(form, "txDwgPath").Text);
                 Assert.Equal("Drawing version: R2013 | Created by: AutoCAD", Find<Label>(form, "lbDesc").Text);

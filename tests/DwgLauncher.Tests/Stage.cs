@@ -23,7 +23,7 @@ namespace DwgLauncher.Tests
     /// test run (MONO_REGISTRY_PATH; HKCU and the settings are under that HOME) holding the CAD stand-ins of stubs/cad, registered by
     /// stubs/cad/register.sh from a copy of that folder, an older AutoCAD (2013) there too, and an AutoCAD Map 3D 2020
     /// whose exe is missing.
-    /// The shared libraries are hooked and the licence made as Program.Main and Program2.Main do.
+    /// The shared libraries are hooked and the licence made as Program.Main and LauncherMain.Main do.
     /// </summary>
     static class Stage
     {
@@ -48,8 +48,8 @@ namespace DwgLauncher.Tests
             AddProduct(@"R19.0\ACAD-B001:409", "AutoCAD 2013 - English", Cad);
             AddProduct(@"R23.1\ACAD-3002:409", "AutoCAD Map 3D 2020 - English", Path.Combine(Root, "not-installed"));
 
-            LoadSharedAssemblies.LoadSharedDlls.Patch(AppDomain.CurrentDomain, typeof(Program2).Assembly);
-            Program2.EnsureLicense();
+            LoadSharedAssemblies.LoadSharedDlls.Patch(AppDomain.CurrentDomain, typeof(LauncherMain).Assembly);
+            LauncherMain.EnsureLicense();
         }
 
         static void AddProduct(string key, string name, string location)

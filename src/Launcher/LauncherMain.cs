@@ -12,7 +12,7 @@ using App.Resources;
 
 namespace Launcher
 {
-    internal static class Program2
+    internal static class LauncherMain
     {
         static internal License LicenseInstance;
 
@@ -78,9 +78,8 @@ namespace Launcher
             {
                 if (isLicensed)
                 {
-                    string _activationKeyString = _argv[0];
                     setTimer(5.0);
-                    open_dwg(_activationKeyString);
+                    open_dwg(_argv[0]);
                 }
                 else
                 {
@@ -124,41 +123,41 @@ namespace Launcher
                 return;
             }
 
-            var head = new AutoCADProduct.ProductClassifier();
+            var classifier = new AutoCADProduct.ProductClassifier();
 
-            head.Classify(_dwgPath);
+            classifier.Classify(_dwgPath);
 
-            List<string> directories = new();
-            List<string> directories2 = new();
+            List<string> acceptablePaths = new();
+            List<string> acceptableCaps = new();
 
-            if (head.matchingProducts.Count > 0)
+            if (classifier.matchingProducts.Count > 0)
             { 
-                foreach (AutoCADProduct p in head.matchingProducts)
+                foreach (AutoCADProduct p in classifier.matchingProducts)
                 {
-                    directories2.Add(p.VerticalCaption());
-                    directories.Add(p.acadexepath);
+                    acceptableCaps.Add(p.VerticalCaption());
+                    acceptablePaths.Add(p.acadexepath);
                 }
                 
-                head.matchingProducts.First().OpenDwg_Acad(_dwgPath, directories, directories2);
+                classifier.matchingProducts.First().OpenDwg_Acad(_dwgPath, acceptablePaths, acceptableCaps);
             }
-            else if (head.olderSameVerticalProducts.Count > 0 && ZalviVex.Properties.Settings.Default.PriorVerticalMatched)
+            else if (classifier.olderSameVerticalProducts.Count > 0 && ZalviVex.Properties.Settings.Default.PriorVerticalMatched)
             {
-                foreach (AutoCADProduct p in head.olderSameVerticalProducts)
+                foreach (AutoCADProduct p in classifier.olderSameVerticalProducts)
                 {
-                    directories2.Add(p.VerticalCaption());
-                    directories.Add(p.acadexepath);
+                    acceptableCaps.Add(p.VerticalCaption());
+                    acceptablePaths.Add(p.acadexepath);
                 }
 
-                head.olderSameVerticalProducts[0].OpenDwg_Acad(_dwgPath, directories, directories2);
+                classifier.olderSameVerticalProducts[0].OpenDwg_Acad(_dwgPath, acceptablePaths, acceptableCaps);
             }
-            else if (head.otherVerticalProducts.Count > 0)
+            else if (classifier.otherVerticalProducts.Count > 0)
             {
-                foreach (AutoCADProduct p in head.otherVerticalProducts)
+                foreach (AutoCADProduct p in classifier.otherVerticalProducts)
                 {
-                    directories2.Add(p.VerticalCaption());
-                    directories.Add(p.acadexepath);
+                    acceptableCaps.Add(p.VerticalCaption());
+                    acceptablePaths.Add(p.acadexepath);
                 }
-                head.otherVerticalProducts[0].OpenDwg_Acad(_dwgPath, directories, directories2);
+                classifier.otherVerticalProducts[0].OpenDwg_Acad(_dwgPath, acceptablePaths, acceptableCaps);
             }
             else
             {
@@ -168,17 +167,9 @@ namespace Launcher
 
         static void resetRegistry()
         {
-            string value1 = string.Empty;
-            string value2 = string.Empty;
-            string value3 = string.Empty;
-
-            value1 = ZalviVex.Properties.Settings.Default.regoldvalue1;
-            value2 = ZalviVex.Properties.Settings.Default.regoldvalue2;
-            value3 = ZalviVex.Properties.Settings.Default.regoldvalue3;
-
-            regkey(StringTable.GetString140(), value1, StringTable.GetString0());
-            regkey(StringTable.GetString141(), value2, StringTable.GetString0());
-            regkey(StringTable.GetString142(), value3, StringTable.GetString0());
+            regkey(StringTable.GetString140(), ZalviVex.Properties.Settings.Default.regoldvalue1, StringTable.GetString0());
+            regkey(StringTable.GetString141(), ZalviVex.Properties.Settings.Default.regoldvalue2, StringTable.GetString0());
+            regkey(StringTable.GetString142(), ZalviVex.Properties.Settings.Default.regoldvalue3, StringTable.GetString0());
 
         }
 
@@ -188,7 +179,7 @@ namespace Launcher
             var exe_name = GetAssemblyInfo().ProductName;
             string value1 = StringTable.GetString0();
             string value2 = StringTable.GetString0();
-            string regkey1_value3 = StringTable.GetString0();
+            string value3 = StringTable.GetString0();
 
             // I command value
             regkey(StringTable.GetString140(), StringTable.GetString141(), out value1, StringTable.GetString0());
@@ -199,62 +190,54 @@ namespace Launcher
             // Set verb for the new command
             string loc = Assembly.GetExecutingAssembly().Location;
             string command = StringTable.GetString49() + loc + StringTable.GetString143();
-            regkey(StringTable.GetString142(), command, out regkey1_value3, StringTable.GetString0());
+            regkey(StringTable.GetString142(), command, out value3, StringTable.GetString0());
 
             // A value that is already this program's own (registered before) is no old value: keep the stored one
             if (value1 != StringTable.GetString141())
                 ZalviVex.Properties.Settings.Default.regoldvalue1 = value1;
             if (value2 != exe_name)
                 ZalviVex.Properties.Settings.Default.regoldvalue2 = value2;
-            if (regkey1_value3 != command)
-                ZalviVex.Properties.Settings.Default.regoldvalue3 = regkey1_value3;
+            if (value3 != command)
+                ZalviVex.Properties.Settings.Default.regoldvalue3 = value3;
             ZalviVex.Properties.Settings.Default.Save();
         }
 
         static void regkey(string subKey, string value, out string oldvalue, string valueName = "")
         {
             RegistryKey registry = Registry.ClassesRoot;
-            RegistryKey value2 = null;
+            RegistryKey key = null;
             oldvalue = StringTable.GetString0();
             try
             {
-                value2 = registry.OpenSubKey(subKey, true);
-                if (value2 is null)
+                key = registry.OpenSubKey(subKey, true);
+                if (key is null)
                 {
-                    value2 = registry.CreateSubKey(subKey, true);
+                    key = registry.CreateSubKey(subKey, true);
                 }
             }
             catch (Exception)
             {
-                value2 = registry.CreateSubKey(subKey, true);
+                key = registry.CreateSubKey(subKey, true);
             }
-            if (value2 is null)
+            if (key is null)
                 return;
             try
             {
-                oldvalue = value2.GetValue(StringTable.GetString0()).ToString();
+                oldvalue = key.GetValue(StringTable.GetString0()).ToString();
             }
             catch (Exception)
             {
             }
 
-            value2.SetValue(valueName, value);
-            value2.Close();
+            key.SetValue(valueName, value);
+            key.Close();
         }
 
         static void regkey(string subKey, string value, string valueName = "")
         {
             RegistryKey registry = Registry.ClassesRoot;
-            RegistryKey value2 = null;
-            try
-            {
-                value2 = registry.OpenSubKey(subKey, true);
-            }
-            catch (Exception)
-            {
-                throw;
-            }
-            if(value2 is null)
+            RegistryKey key = registry.OpenSubKey(subKey, true);
+            if(key is null)
                 return;
 
             if (string.IsNullOrEmpty(value))
@@ -262,7 +245,7 @@ namespace Launcher
                 //delete key value
                 try
                 {
-                    value2.DeleteValue(valueName);
+                    key.DeleteValue(valueName);
                 }
                 catch(Exception)
                 {
@@ -271,10 +254,10 @@ namespace Launcher
             else
             {
                 
-                value2.SetValue(valueName, value);
+                key.SetValue(valueName, value);
             }
 
-            value2.Close();
+            key.Close();
         }
     }
 }
