@@ -11,7 +11,7 @@ namespace ZalviVex
 {
     public class AutoCADProduct
     {
-        #region Nested Type: Acad_Locale
+        #region Nested Type: AcadLocale
         public enum AcadLocale
         {
             Unknown = 0,
@@ -32,7 +32,7 @@ namespace ZalviVex
         }
         #endregion
 
-        #region Nested Type: Acad_Vertical
+        #region Nested Type: AcadVertical
         public enum AcadVertical
         {
             Unknown = 0,
@@ -52,7 +52,7 @@ namespace ZalviVex
         }
         #endregion
 
-        #region Nested Type: DWGVersion
+        #region Nested Type: DwgVersion
         // https://www.autodesk.com/techpubs/autocad/acad2000/dxf/header_section_group_codes_dxf_01.htm
         public enum DwgVersion
         {
@@ -87,7 +87,7 @@ namespace ZalviVex
 
         public static List<AutoCADProduct> mProducts;
 
-        private readonly string myrkey;
+        private readonly string myRegistryKeyPath;
         private readonly string myacadexepath;
         private readonly string myacadcoreexepath;
         private readonly string myProductName;
@@ -98,10 +98,10 @@ namespace ZalviVex
         public string[] profiles;
         private bool myActive = false;
         private readonly float myProductVersion;
-        private readonly int myProductVersion2;
+        private readonly int myAutoCADVersion;
         private readonly AcadVertical myVertical;
 
-        public string RegistryKeyPath { get { return myrkey; } }
+        public string RegistryKeyPath { get { return myRegistryKeyPath; } }
         public string Location
         {
             get
@@ -141,7 +141,7 @@ namespace ZalviVex
 
         public bool Exists { get { return File.Exists(acadexepath); } }
         public float ProductVersion { get { return myProductVersion; } }
-        public int ProductVersion2 { get { return myProductVersion2; } }
+        public int AutoCADVersion { get { return myAutoCADVersion; } }
         public AcadVertical Vertical { get { return myVertical; } }
 
         [DllImport("user32.dll")]
@@ -154,9 +154,9 @@ namespace ZalviVex
 
         #region constructor
 
-        private AutoCADProduct(RegistryKey regKey, bool isRunningProcess)
+        private AutoCADProduct(RegistryKey regKey, bool isBricsCAD)
         {
-            myrkey = regKey.Name;
+            myRegistryKeyPath = regKey.Name;
             object o;
 
             o = regKey.GetValue("INSTALL_LOCATION");
@@ -170,7 +170,7 @@ namespace ZalviVex
                 {
                     myProductName = "BricsCAD " + o.ToString();
                     myProductVersion = GetVersion(myProductName);
-                    myProductVersion2 = GetAutoCADVersionEquivalentWithBricsCAD(this.ProductVersion);
+                    myAutoCADVersion = GetAutoCADVersionEquivalentWithBricsCAD(this.ProductVersion);
                     myVertical = AcadVertical.BricsCAD;
                 }
                 myacadexepath = Path.Combine(installlocation, "bricscad.exe");
@@ -191,7 +191,7 @@ namespace ZalviVex
         }
         private AutoCADProduct(RegistryKey regKey)
         {
-            myrkey = regKey.Name;
+            myRegistryKeyPath = regKey.Name;
             object o;
 
             o = regKey.GetValue("AcadLocation");
@@ -205,7 +205,7 @@ namespace ZalviVex
                 {
                     myProductName = o.ToString();
                     myProductVersion = GetVersion(myProductName);
-                    myProductVersion2 = (int)myProductVersion;
+                    myAutoCADVersion = (int)myProductVersion;
                     myVertical = GetVertical(myProductName);
                 }
                 myacadexepath = Path.Combine(acadlocation, "acad.exe");
@@ -225,7 +225,7 @@ namespace ZalviVex
                 return;
             }
         }
-        public string rKey_Name
+        public string RegistryKeyName
         {
             get
             {
@@ -246,7 +246,7 @@ namespace ZalviVex
         private void GetAutoCADProfiles()
         {
             RegistryKey rk = Registry.CurrentUser.OpenSubKey(@"Software\Autodesk\AutoCAD");
-            string thekeyname = this.rKey_Name;
+            string thekeyname = this.RegistryKeyName;
             if (rk != null)
             {
                 string[] subs1 = rk.GetSubKeyNames();
@@ -294,7 +294,7 @@ namespace ZalviVex
         private void GetBricsCADProfiles()
         {
             RegistryKey rk = Registry.CurrentUser.OpenSubKey(@"Software\Bricsys\BricsCAD");
-            string thekeyname = this.rKey_Name;
+            string thekeyname = this.RegistryKeyName;
             if (rk != null)
             {
                 string[] subs1 = rk.GetSubKeyNames();
@@ -351,7 +351,7 @@ namespace ZalviVex
         {
             if (File.Exists(acadcoreexepath))
             {
-                OpenDwg_Accore2(dwgfilepath, acadcoreexepath);
+                StartAccore(dwgfilepath, acadcoreexepath);
             }
         }
         public void OpenDwg_Acad(string dwgfilepath, List<string> acceptable_paths = null, List<string> acceptable_caps = null)
@@ -361,16 +361,16 @@ namespace ZalviVex
                 if (OpenDwg_ByComm(dwgfilepath, null, null, true) == true) return;
                 if (OpenDwg_ByComm(dwgfilepath, acceptable_paths, acceptable_caps) == true) return;
             }
-            OpenDwg_Acad2(dwgfilepath, acadexepath);
+            StartAcad(dwgfilepath, acadexepath);
         }
 
         private bool OpenDwg_ByComm(string dwgfilepath, List<string> acceptable_paths = null, List<string> acceptable_caps = null,
-            bool isbricscad = false)
+            bool activateIfOpen = false)
         {
             string[] progitems;
 
             // Get an array of class names to search for  
-            if(isbricscad == true)
+            if(activateIfOpen == true)
             {
                 List<string> proglist = new List<string>();
                 proglist.Add("AutoCAD.Application");
@@ -460,7 +460,7 @@ namespace ZalviVex
                                 }
                                 catch(Exception)
                                 {
-                                    if(isbricscad == false)
+                                    if(activateIfOpen == false)
                                     {
                                         vt.InvokeMember("Open",
                                             System.Reflection.BindingFlags.InvokeMethod, null, documents, new object[] { dwgfilepath });
@@ -482,17 +482,16 @@ namespace ZalviVex
             return false;
         }
 
-        private void OpenDwg_Acad2(string dwgFilePath, string acadExePath)
+        private void StartAcad(string dwgFilePath, string acadExePath)
         {
-            string args = GenerateInfoArgument(dwgFilePath, this.languageSwitch, profile, loading, Vertical);
             Process.Start(new ProcessStartInfo
             {
                 FileName = acadExePath,
                 WindowStyle = ProcessWindowStyle.Normal,
-                Arguments = args,
+                Arguments = GenerateInfoArgument(dwgFilePath, this.languageSwitch, profile, loading, Vertical),
             });
         }
-        private void OpenDwg_Accore2(string dwgFilePath, string acadExePath)
+        private void StartAccore(string dwgFilePath, string acadExePath)
         {
             Process.Start(new ProcessStartInfo
             {
@@ -656,7 +655,7 @@ namespace ZalviVex
 
             mProducts.Sort((x, y) =>
             {
-                if(x.ProductVersion2 == y.ProductVersion2)
+                if(x.AutoCADVersion == y.AutoCADVersion)
                 {
                     if(x.Vertical == y.Vertical)
                     {
@@ -682,7 +681,7 @@ namespace ZalviVex
                 }
                 else
                 {
-                    return x.ProductVersion2.CompareTo(y.ProductVersion2);
+                    return x.AutoCADVersion.CompareTo(y.AutoCADVersion);
                 }
             });
             mProducts.Reverse();
@@ -769,7 +768,7 @@ namespace ZalviVex
                 {
                     if (p.Exists)
                     {
-                        if (p.ProductVersion2 >= Convert.ToInt16(d.VersionNumber))
+                        if (p.AutoCADVersion >= Convert.ToInt16(d.VersionNumber))
                         {
                             if (p.Vertical == d.Vertical)
                             {

@@ -19,12 +19,12 @@ namespace ZalviVex
         public DWGInfo(string filepath)
         {
             myFilePath = filepath;
-            myVersion = GetDWGDwgVersion(FilePath);
+            myVersion = GetDWGVersion(FilePath);
             myVertical = GetDWGProduct(FilePath);
         }
 
 
-        public static AutoCADProduct.DwgVersion GetDWGDwgVersion(string dwgFilePath)
+        public static AutoCADProduct.DwgVersion GetDWGVersion(string dwgFilePath)
         {
             // https://www.autodesk.com/techpubs/autocad/acad2000/dxf/header_section_group_codes_dxf_01.htm
             Dictionary<string, AutoCADProduct.DwgVersion> acadVersion = new Dictionary<string, AutoCADProduct.DwgVersion>
@@ -80,7 +80,7 @@ namespace ZalviVex
                         var data = new byte[6];
 
                         fileStream.Seek(0, SeekOrigin.Begin);
-                        fileStream.Read(data, 0, 6);
+                        fileStream.Read(data, 0, data.Length);
                         return Encoding.Default.GetString(data);
                     }
                 }
@@ -103,23 +103,22 @@ namespace ZalviVex
                         var data = new byte[100000];
 
                         fileStream.Seek(0, SeekOrigin.Begin);
-                        fileStream.Read(data, 0, 100000);
-                        string sNext = Encoding.Unicode.GetString(data);
-                        if(sNext.IndexOf(@"BrixData") > 0)
+                        fileStream.Read(data, 0, data.Length);
+                        string fileText = Encoding.Unicode.GetString(data);
+                        if(fileText.IndexOf(@"BrixData") > 0)
                         {
                             return "Bricscad";
                         }
                         string startsText = @"codepace ";
-                        string endsText2 = @"ToDwg!";
-                        int loccode = sNext.IndexOf(startsText);
-                        int locnext = sNext.IndexOf(endsText2);
+                        string endsText = @"ToDwg!";
+                        int loccode = fileText.IndexOf(startsText);
+                        int locnext = fileText.IndexOf(endsText);
                         if(loccode > 0 && locnext > 0)
                         {
-                            string extract = sNext.Substring(loccode + startsText.Length, locnext - loccode - startsText.Length);
+                            string extract = fileText.Substring(loccode + startsText.Length, locnext - loccode - startsText.Length);
                             loccode = extract.IndexOf(@"@");
                             locnext = extract.LastIndexOf(@"@");
-                            string thecodepage = extract.Substring(loccode + 2, locnext - loccode - 2);
-                            return thecodepage;
+                            return extract.Substring(loccode + 2, locnext - loccode - 2);
                         }
 
                         return null;

@@ -118,7 +118,7 @@ namespace ZalviVex
                 li.SubItems.Add(product.acadexepath);
                 li.SubItems.Add(product.ProductVersion.ToString());
                 li.SubItems.Add(StringTable.GetString0());  // enable or not
-                li.SubItems.Add(product.rKey_Name);
+                li.SubItems.Add(product.RegistryKeyName);
                 lstvwProducts.Items.Add(li);
                 foreach (ListViewItem other in lstvwProducts.Items) other.Selected = false;
                 li.Selected = true;
