@@ -38,9 +38,9 @@ namespace ZalviVex
             this.cRegistry = new System.Windows.Forms.ColumnHeader();
             this.cProfile = new System.Windows.Forms.ColumnHeader();
             this.cLoadFile = new System.Windows.Forms.ColumnHeader();
-            this.imagelist1 = new System.Windows.Forms.ImageList(this.components);
+            this.imageList1 = new System.Windows.Forms.ImageList(this.components);
             this.btnClose = new System.Windows.Forms.Button();
-            this.btnMainProduct = new System.Windows.Forms.Button();
+            this.btnAccCore = new System.Windows.Forms.Button();
             this.btnBrowse = new System.Windows.Forms.Button();
             this.dwgFileName = new System.Windows.Forms.TextBox();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
@@ -48,7 +48,7 @@ namespace ZalviVex
             this.radioButton1 = new System.Windows.Forms.RadioButton();
             this.labelEnvVersion = new System.Windows.Forms.Label();
             this.label1 = new System.Windows.Forms.Label();
-            this.btnAccCore = new System.Windows.Forms.Button();
+            this.btnMainProduct = new System.Windows.Forms.Button();
             this.btnEditInfo = new System.Windows.Forms.Button();
             this.btnOpenDWGByApp = new System.Windows.Forms.Button();
             this.groupBox1.SuspendLayout();
@@ -70,12 +70,12 @@ namespace ZalviVex
             this.lstvwProducts.FullRowSelect = true;
             this.lstvwProducts.GridLines = true;
             this.lstvwProducts.HideSelection = false;
-            this.lstvwProducts.LargeImageList = this.imagelist1;
+            this.lstvwProducts.LargeImageList = this.imageList1;
             this.lstvwProducts.Location = new System.Drawing.Point(12, 32);
             this.lstvwProducts.MultiSelect = false;
             this.lstvwProducts.Name = global::App.Resources.StringTable.GetString101();
             this.lstvwProducts.Size = new System.Drawing.Size(904, 372);
-            this.lstvwProducts.SmallImageList = this.imagelist1;
+            this.lstvwProducts.SmallImageList = this.imageList1;
             this.lstvwProducts.TabIndex = 0;
             this.lstvwProducts.UseCompatibleStateImageBehavior = false;
             this.lstvwProducts.View = System.Windows.Forms.View.Details;
@@ -117,11 +117,11 @@ namespace ZalviVex
             this.cLoadFile.Text = global::App.Resources.StringTable.GetString107();
             this.cLoadFile.Width = 120;
             // 
-            // imagelist1
+            // imageList1
             // 
-            this.imagelist1.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject(global::App.Resources.StringTable.GetString108())));
-            this.imagelist1.TransparentColor = System.Drawing.Color.Transparent;
-            this.imagelist1.Images.SetKeyName(0, global::App.Resources.StringTable.GetString89());
+            this.imageList1.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject(global::App.Resources.StringTable.GetString108())));
+            this.imageList1.TransparentColor = System.Drawing.Color.Transparent;
+            this.imageList1.Images.SetKeyName(0, global::App.Resources.StringTable.GetString89());
             // 
             // btnClose
             // 
@@ -135,16 +135,16 @@ namespace ZalviVex
             this.btnClose.UseVisualStyleBackColor = true;
             this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
             // 
-            // btnMainProduct
+            // btnAccCore
             // 
-            this.btnMainProduct.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.btnMainProduct.Location = new System.Drawing.Point(659, 483);
-            this.btnMainProduct.Name = global::App.Resources.StringTable.GetString111();
-            this.btnMainProduct.Size = new System.Drawing.Size(256, 33);
-            this.btnMainProduct.TabIndex = 1;
-            this.btnMainProduct.Text = global::App.Resources.StringTable.GetString112();
-            this.btnMainProduct.UseVisualStyleBackColor = true;
-            this.btnMainProduct.Click += new System.EventHandler(this.btnItem_Click);
+            this.btnAccCore.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnAccCore.Location = new System.Drawing.Point(659, 483);
+            this.btnAccCore.Name = global::App.Resources.StringTable.GetString111();
+            this.btnAccCore.Size = new System.Drawing.Size(256, 33);
+            this.btnAccCore.TabIndex = 1;
+            this.btnAccCore.Text = global::App.Resources.StringTable.GetString112();
+            this.btnAccCore.UseVisualStyleBackColor = true;
+            this.btnAccCore.Click += new System.EventHandler(this.btnItem_Click);
             // 
             // btnBrowse
             // 
@@ -221,16 +221,16 @@ namespace ZalviVex
             this.label1.TabIndex = 6;
             this.label1.Text = global::App.Resources.StringTable.GetString124();
             // 
-            // btnAccCore
+            // btnMainProduct
             // 
-            this.btnAccCore.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.btnAccCore.Location = new System.Drawing.Point(659, 444);
-            this.btnAccCore.Name = global::App.Resources.StringTable.GetString125();
-            this.btnAccCore.Size = new System.Drawing.Size(256, 33);
-            this.btnAccCore.TabIndex = 1;
-            this.btnAccCore.Text = global::App.Resources.StringTable.GetString126();
-            this.btnAccCore.UseVisualStyleBackColor = true;
-            this.btnAccCore.Click += new System.EventHandler(this.btnItem_Click);
+            this.btnMainProduct.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnMainProduct.Location = new System.Drawing.Point(659, 444);
+            this.btnMainProduct.Name = global::App.Resources.StringTable.GetString125();
+            this.btnMainProduct.Size = new System.Drawing.Size(256, 33);
+            this.btnMainProduct.TabIndex = 1;
+            this.btnMainProduct.Text = global::App.Resources.StringTable.GetString126();
+            this.btnMainProduct.UseVisualStyleBackColor = true;
+            this.btnMainProduct.Click += new System.EventHandler(this.btnItem_Click);
             // 
             // btnEditInfo
             // 
@@ -267,8 +267,8 @@ namespace ZalviVex
             this.Controls.Add(this.groupBox1);
             this.Controls.Add(this.dwgFileName);
             this.Controls.Add(this.btnBrowse);
-            this.Controls.Add(this.btnAccCore);
             this.Controls.Add(this.btnMainProduct);
+            this.Controls.Add(this.btnAccCore);
             this.Controls.Add(this.btnClose);
             this.Controls.Add(this.lstvwProducts);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject(global::App.Resources.StringTable.GetString131())));
@@ -291,7 +291,7 @@ namespace ZalviVex
         private System.Windows.Forms.ColumnHeader cProductName;
         private System.Windows.Forms.Button btnClose;
         private System.Windows.Forms.ColumnHeader cFilePath;
-        private System.Windows.Forms.Button btnMainProduct;
+        private System.Windows.Forms.Button btnAccCore;
         private System.Windows.Forms.Button btnBrowse;
         private System.Windows.Forms.TextBox dwgFileName;
         private System.Windows.Forms.GroupBox groupBox1;
@@ -301,8 +301,8 @@ namespace ZalviVex
         private System.Windows.Forms.ColumnHeader cVersion;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.ColumnHeader cAttribute;
-        private System.Windows.Forms.Button btnAccCore;
-        private System.Windows.Forms.ImageList imagelist1;
+        private System.Windows.Forms.Button btnMainProduct;
+        private System.Windows.Forms.ImageList imageList1;
         private System.Windows.Forms.Button btnOpenDWGByApp;
         private System.Windows.Forms.ColumnHeader cRegistry;
         private System.Windows.Forms.ColumnHeader cProfile;

@@ -11,8 +11,7 @@ namespace ZalviVex
         {
             InitializeComponent();
 
-            Assembly asmInfo = Assembly.GetExecutingAssembly();
-            this.Text = asmInfo.GetName().Name;
+            this.Text = Assembly.GetExecutingAssembly().GetName().Name;
 
             init();
 
@@ -86,7 +85,7 @@ namespace ZalviVex
 
                 cLoadFile.Width = w;
             }
-            catch (Exception e)
+            catch (Exception)
             {
                 // 尺寸已经不存在也罢
             }
@@ -162,17 +161,17 @@ namespace ZalviVex
                 DWGInfo dwg = new DWGInfo(dwgFileName.Text);
                 labelEnvVersion.Text = StringTable.GetString91() + dwg.VersionNumber.ToString() + StringTable.GetString92() + dwg.Vertical.ToString();
 
-                AutoCADProduct.ProductClassifier env = new AutoCADProduct.ProductClassifier();
-                env.Classify(dwg);
+                AutoCADProduct.ProductClassifier classifier = new AutoCADProduct.ProductClassifier();
+                classifier.Classify(dwg);
 
                 foreach (ListViewItem item in lstvwProducts.Items)
                 {
                     var subitem = item.SubItems[cAttribute.Index];
                     subitem.Text = StringTable.GetString0();
                     AutoCADProduct product = item.Tag as AutoCADProduct;
-                    if (env.matchingProducts.Contains(product))
+                    if (classifier.matchingProducts.Contains(product))
                     {
-                        if (product == env.matchingProducts[0])
+                        if (product == classifier.matchingProducts[0])
                         {
                             subitem.Text = StringTable.GetString93();
                         }
@@ -181,11 +180,11 @@ namespace ZalviVex
                             subitem.Text = StringTable.GetString94();
                         }
                     }
-                    else if (env.otherVerticalProducts.Contains(product))
+                    else if (classifier.otherVerticalProducts.Contains(product))
                     {
                         subitem.Text = StringTable.GetString95();
                     }
-                    else if (env.olderSameVerticalProducts.Contains(product))
+                    else if (classifier.olderSameVerticalProducts.Contains(product))
                     {
                         subitem.Text = StringTable.GetString96();
                     }
@@ -198,7 +197,7 @@ namespace ZalviVex
         }
 
 
-        void getProductProduct(out ListViewItem foundItem, out AutoCADProduct foundProduct)
+        void getSelectedProduct(out ListViewItem foundItem, out AutoCADProduct foundProduct)
         {
             foundItem = null;
             foundProduct = null;
@@ -223,7 +222,7 @@ namespace ZalviVex
             {
                 AutoCADProduct product;
                 ListViewItem foundItem;
-                getProductProduct(out foundItem, out product);
+                getSelectedProduct(out foundItem, out product);
                 if (product == null)
                 {
                     return;
@@ -235,7 +234,7 @@ namespace ZalviVex
                     return;
                 }
 
-                if (sender == btnAccCore)
+                if (sender == btnMainProduct)
                 {
                     product.OpenDwg_Acad(dwgFileName.Text, new System.Collections.Generic.List<string> { product.acadexepath }, null);
                 }
@@ -263,7 +262,7 @@ namespace ZalviVex
             {
                 AutoCADProduct product;
                 ListViewItem foundItem;
-                getProductProduct(out foundItem, out product);
+                getSelectedProduct(out foundItem, out product);
                 if (product == null)
                 {
                     return;
@@ -317,11 +316,11 @@ namespace ZalviVex
             btnEditInfo.PerformClick();
         }
 
-        bool columnWidthChanged = true;
+        bool ignoreColumnWidthChanges = true;
 
         private void lstvwProducts_ColumnWidthChanged(object sender, ColumnWidthChangedEventArgs e)
         {
-            if (columnWidthChanged)
+            if (ignoreColumnWidthChanges)
                 return;
 
             Properties.Settings.Default.ColumnWidths = cProductName.Width.ToString() + StringTable.GetString53() +
@@ -335,7 +334,7 @@ namespace ZalviVex
 
         private void frmSetup_Shown(object sender, EventArgs e)
         {
-            columnWidthChanged = false;
+            ignoreColumnWidthChanges = false;
 
             analyzeDWGFile();
             if (!string.IsNullOrEmpty(dwgFileName.Text))
