@@ -176,7 +176,7 @@ namespace Launcher
         static void setRegistry()
         {
             // The string for program name
-            var exe_name = GetAssemblyInfo().ProductName;
+            var programName = GetAssemblyInfo().ProductName;
             string value1 = StringTable.GetString0();
             string value2 = StringTable.GetString0();
             string value3 = StringTable.GetString0();
@@ -185,7 +185,7 @@ namespace Launcher
             regkey(StringTable.GetString140(), StringTable.GetString141(), out value1, StringTable.GetString0());
 
             // Application path
-            regkey(StringTable.GetString141(), exe_name, out value2, StringTable.GetString0());
+            regkey(StringTable.GetString141(), programName, out value2, StringTable.GetString0());
 
             // Set verb for the new command
             string loc = Assembly.GetExecutingAssembly().Location;
@@ -195,7 +195,7 @@ namespace Launcher
             // A value that is already this program's own (registered before) is no old value: keep the stored one
             if (value1 != StringTable.GetString141())
                 ZalviVex.Properties.Settings.Default.regoldvalue1 = value1;
-            if (value2 != exe_name)
+            if (value2 != programName)
                 ZalviVex.Properties.Settings.Default.regoldvalue2 = value2;
             if (value3 != command)
                 ZalviVex.Properties.Settings.Default.regoldvalue3 = value3;
